@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class MusicFade : MonoBehaviour {
 
+	public AudioClip track1;
+	public AudioClip track2;
+	public float audio1Volume;
+	public float audio2Volume;
+	public bool track2Playing;
+
 	/// <summary>
 	/// audio1Volume starts at 1.0 so the first fade-out step begins from full volume, not from the
 	/// 0.5 set in Start.

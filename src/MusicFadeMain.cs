@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class MusicFadeMain : MonoBehaviour {
 
+	public AudioClip track1;
+	public AudioClip track2;
+	public float audio1Volume;
+	public float audio2Volume;
+	public bool track2Playing;
+
 	public MusicFadeMain()
 	{
 		audio1Volume = 1.0f;

@@ -2,6 +2,31 @@ using UnityEngine;
 
 public partial class SayingController : MonoBehaviour {
 
+	public int random;
+	public GameObject s1;
+	public GameObject s2;
+	public GameObject s3;
+	public GameObject s4;
+	public GameObject s5;
+	public GameObject s6;
+	public GameObject s7;
+	public GameObject s8;
+	public GameObject s9;
+	public GameObject s10;
+	public GameObject s11;
+	public GameObject s12;
+	public GameObject s13;
+	public GameObject s14;
+	public GameObject s15;
+	public GameObject s16;
+	public GameObject s17;
+	public GameObject s18;
+	public GameObject s19;
+	public GameObject s20;
+	public GameObject s21;
+	public GameObject s22;
+	public GameObject s23;
+
 	public SayingController()
 	{
 	}

@@ -2,6 +2,20 @@ using UnityEngine;
 
 public partial class SayingController2 : MonoBehaviour {
 
+	public int random;
+	public GameObject s1;
+	public GameObject s2;
+	public GameObject s3;
+	public GameObject s4;
+	public GameObject s5;
+	public GameObject s6;
+	public GameObject s7;
+	public GameObject s8;
+	public GameObject s9;
+	public GameObject s10;
+	public GameObject s11;
+	public GameObject s12;
+
 	public SayingController2()
 	{
 	}
