@@ -28,8 +28,9 @@ public partial class MusicFade : MonoBehaviour {
 	public virtual void OnTriggerStay()
 	{
 		var source = GetComponent<AudioSource>();
-		// Full volume is set every frame and then overwritten by whichever fade step runs.
-		source.volume = 1.0f;
+		// The faded-in volume is set every frame and then overwritten by whichever fade step runs, so it
+		// stays at half once the fade-in stops.
+		source.volume = audio2Volume;
 		fadeOut();
 		// Track2 starts only after audio1Volume drops to 0.1 or below, roughly 4.5 seconds at 0.2
 		// per second.

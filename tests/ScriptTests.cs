@@ -28,6 +28,7 @@ public class ScriptTests {
 		Assert.Equal(fade.audio2Volume, source.volume);
 		Program.Stay(fade, 1.0);
 		Assert.InRange(fade.audio2Volume, 0.5f, 0.52f);
+		Assert.Equal(fade.audio2Volume, source.volume);
 	}
 
 	[Fact]
