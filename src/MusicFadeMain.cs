@@ -26,7 +26,7 @@ public partial class MusicFadeMain : MonoBehaviour {
 		var source = GetComponent<AudioSource>();
 		// The object named "LevelClearMusicFader" must exist on every stay call, or Find returns
 		// null and GetComponent throws.
-		Destroy((AudioSource)GameObject.Find("LevelClearMusicFader").GetComponent("AudioSource"));
+		Destroy(GameObject.Find("LevelClearMusicFader").GetComponent("AudioSource"));
 		// This value is then overwritten by whichever fade step runs in the same call.
 		source.volume = 1.0f;
 		fadeOut();
