@@ -34,7 +34,7 @@ public partial class MusicFade : MonoBehaviour {
 		fadeOut();
 		// Track2 starts only after audio1Volume drops to 0.1 or below, roughly 4.5 seconds at 0.2
 		// per second.
-		if(!(audio1Volume > 0.1f))
+		if(audio1Volume <= 0.1f)
 		{
 			if(!track2Playing)
 			{
@@ -48,7 +48,7 @@ public partial class MusicFade : MonoBehaviour {
 
 	public virtual void fadeIn()
 	{
-		if(!(audio2Volume >= 0.5f))
+		if(audio2Volume < 0.5f)
 		{
 			audio2Volume += (1.0f * Time.deltaTime);
 			GetComponent<AudioSource>().volume = audio2Volume;
@@ -57,7 +57,7 @@ public partial class MusicFade : MonoBehaviour {
 	
 	public virtual void fadeOut()
 	{
-		if(!(audio1Volume <= 0.1f))
+		if(audio1Volume > 0.1f)
 		{
 			audio1Volume -= (0.2f * Time.deltaTime);
 			GetComponent<AudioSource>().volume = audio1Volume;

@@ -32,7 +32,7 @@ public partial class MusicFadeMain : MonoBehaviour {
 		fadeOut();
 		// At 0.7 per second, fading from 1.0 to 0.1 takes about 1.3 seconds of continuous stay
 		// before track2 starts.
-		if(!(audio1Volume > 0.1f))
+		if(audio1Volume <= 0.1f)
 		{
 			if(!track2Playing)
 			{
@@ -48,7 +48,7 @@ public partial class MusicFadeMain : MonoBehaviour {
 	{
 		// Unlike the other fader, this one climbs to full volume, taking about 5 seconds at 0.2
 		// per second.
-		if(!(audio2Volume >= 1.0f))
+		if(audio2Volume < 1.0f)
 		{
 			audio2Volume += (0.2f * Time.deltaTime);
 			GetComponent<AudioSource>().volume = audio2Volume;
@@ -57,7 +57,7 @@ public partial class MusicFadeMain : MonoBehaviour {
 	
 	public virtual void fadeOut()
 	{
-		if(!(audio1Volume <= 0.1f))
+		if(audio1Volume > 0.1f)
 		{
 			audio1Volume -= (0.7f * Time.deltaTime);
 			GetComponent<AudioSource>().volume = audio1Volume;
